@@ -12,6 +12,9 @@ public static partial class Scenes
     public static void Register()
     {
         Engine.AddScene("Splash", Splash);
+        Engine.AddScene("ElegirPersonaje", ElegirPersonaje);
+        Engine.AddScene("Selector", Selector);
+        Engine.AddScene("MenuNiveles", MenuNiveles);
     }
 
     static void Splash()
@@ -96,8 +99,15 @@ public static partial class Scenes
         }
         if (t == typeof(GameObject))
         {
-            bool part = name.StartsWith("pelo") || Array.IndexOf(new[] { "Skin", "Top", "Bottom", "Boots", "Ball", "Camiseta" }, name) >= 0;
-            return part ? Obj(name, parent, typeof(SkinnedMeshRenderer)) : Obj(name, parent);
+            if (name.StartsWith("pelo") || Array.IndexOf(new[] { "Skin", "Top", "Bottom", "Boots", "Ball", "Camiseta" }, name) >= 0)
+            {
+                GameObject part = Obj(name, parent, typeof(SkinnedMeshRenderer));
+                part.GetComponent<Renderer>().material = new Material { name = name };
+                // A model wears one hair style, the first, until a script picks another.
+                part.SetActive(!name.StartsWith("pelo") || name == "pelo1");
+                return part;
+            }
+            return Obj(name, parent);
         }
         if (t == typeof(Button))
         {
