@@ -57,9 +57,11 @@ public static class Host
                 Engine.SetInput(null, true, false, false, to);
                 Engine.Frame();
                 Engine.SetInput(null, false, false, true, to);
+                Engine.Frame();
                 break;
             case "key":
                 Engine.SetInput(Enum.Parse<KeyCode>(rest), false, false, false, Input.mousePosition);
+                Engine.Frame();
                 break;
             case "wait":
                 int frames = (int)Math.Round(float.Parse(rest, CultureInfo.InvariantCulture) / Engine.FrameTime);
@@ -82,8 +84,8 @@ public static class Host
                 Console.WriteLine("unknown command: " + line);
                 return;
         }
-        Engine.Frame();
         Engine.SetInput(null, false, false, false, Input.mousePosition);
+        Engine.Frame();
     }
 
     // A UI button press: the public method of the running component of that type.

@@ -15,6 +15,8 @@ public static partial class Scenes
         Engine.AddScene("ElegirPersonaje", ElegirPersonaje);
         Engine.AddScene("Selector", Selector);
         Engine.AddScene("MenuNiveles", MenuNiveles);
+        Engine.AddScene("Shop_Ropa", Shop);
+        Engine.AddScene("InazumaStore", Shop);
     }
 
     static void Splash()
@@ -49,8 +51,9 @@ public static partial class Scenes
     /// Fills every public field of the script still empty with an object named after the field,
     /// under parent: a GameObject (a part of a character model gets a renderer), a component on an
     /// object of its own (a Button with its Image), a blank sprite or material, or an array of them.
+    /// The parts of a character model go under model when one is given.
     /// </summary>
-    public static T Wire<T>(T script, GameObject parent) where T : Component
+    public static T Wire<T>(T script, GameObject parent, GameObject model = null) where T : Component
     {
         foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
@@ -64,7 +67,7 @@ public static partial class Scenes
                 Array items = Array.CreateInstance(t.GetElementType(), lengths[f.Name]);
                 for (int i = 0; i < items.Length; i++)
                 {
-                    object item = Make(t.GetElementType(), f.Name + " " + i, parent);
+                    object item = Make(t.GetElementType(), f.Name + " " + i, parent, parent);
                     if (item is Button button)
                     {
                         // An item button: child 1 is the marker of the equipped item.
@@ -77,7 +80,7 @@ public static partial class Scenes
             }
             else if (!t.IsArray)
             {
-                object made = Make(t, f.Name, parent);
+                object made = Make(t, f.Name, parent, model ?? parent);
                 if (made != null)
                 {
                     f.SetValue(script, made);
@@ -87,7 +90,7 @@ public static partial class Scenes
         return script;
     }
 
-    static object Make(Type t, string name, GameObject parent)
+    static object Make(Type t, string name, GameObject parent, GameObject model)
     {
         if (t == typeof(Sprite))
         {
@@ -101,7 +104,7 @@ public static partial class Scenes
         {
             if (name.StartsWith("pelo") || Array.IndexOf(new[] { "Skin", "Top", "Bottom", "Boots", "Ball", "Camiseta" }, name) >= 0)
             {
-                GameObject part = Obj(name, parent, typeof(SkinnedMeshRenderer));
+                GameObject part = Obj(name, model, typeof(SkinnedMeshRenderer));
                 part.GetComponent<Renderer>().material = new Material { name = name };
                 // A model wears one hair style, the first, until a script picks another.
                 part.SetActive(!name.StartsWith("pelo") || name == "pelo1");

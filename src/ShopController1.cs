@@ -316,6 +316,7 @@ public class ShopController1 : MonoBehaviour
             else
             {
                 arrayOfSkins = PlayerPrefsX.GetIntArray("SkinsArray");
+                arrayOfHair[0] = 1;
                 PlayerPrefsX.SetIntArray("HairArray2", arrayOfHair);
                 arrayOfTops = PlayerPrefsX.GetIntArray("TopsArray");
                 arrayOfBottoms = PlayerPrefsX.GetIntArray("BottomsArray");
@@ -1409,20 +1410,20 @@ public class ShopController1 : MonoBehaviour
             buttonsSkins[i].transform.GetChild(1).gameObject.SetActive(false);
         }
         buttonsSkins[itemTemporal].transform.GetChild(1).gameObject.SetActive(true);
-        PlayerPrefs.SetInt("skinActual", itemTemporal);
+        PlayerPrefs.SetInt("skinActual2", itemTemporal);
         for (int i = 0; i < arrayOfHair.Length; i++)
         {
             buttonsOfHair[i].transform.GetChild(1).gameObject.SetActive(false);
         }
         buttonsOfHair[itemTemporal].transform.GetChild(1).gameObject.SetActive(true);
-        PlayerPrefs.SetInt("hairActual", itemTemporal);
+        PlayerPrefs.SetInt("hairActual2", itemTemporal);
         Debug.Log("¿pasas por aqui?");
         for (int i = 0; i < arrayOfRopa.Length; i++)
         {
             buttonsRopa[i].transform.GetChild(1).gameObject.SetActive(false);
         }
         buttonsRopa[itemTemporal].transform.GetChild(1).gameObject.SetActive(true);
-        PlayerPrefs.SetInt("ropaActual", itemTemporal);
+        PlayerPrefs.SetInt("ropaActual2", itemTemporal);
     }
 
     /// <summary>
