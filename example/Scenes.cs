@@ -17,6 +17,8 @@ public static partial class Scenes
         Engine.AddScene("MenuNiveles", MenuNiveles);
         Engine.AddScene("Shop_Ropa", Shop);
         Engine.AddScene("InazumaStore", Shop);
+        Engine.AddScene("GameScene", GameScene);
+        Engine.AddScene("GameSceneTraining", GameSceneTraining);
     }
 
     static void Splash()

@@ -30,7 +30,7 @@ static class Game
 
     public static string Show() { return Do("show"); }
 
-    public static int Pref(string key) { return PlayerPrefs.GetInt(key, -1); }
+    public static int Pref(string key, int missing = -1) { return PlayerPrefs.GetInt(key, missing); }
 
     static string Take()
     {

@@ -32,4 +32,20 @@ public class StartMenuTests
         Assert.Contains("botSound sprite=sonido_off", Game.Show());
         Assert.Contains("[volume] 1", Game.Do("call NewSplashScript.Sonido"));
     }
+
+    [Fact]
+    public void OneAudioManagerAcrossScenesSwitchesMenuAndGameMusic()
+    {
+        Game.Start(() => PlayerPrefsX.SetIntArray("EstrellasArray", new int[50]));
+        string level = Game.Do("call NewSplashScript.PlayPulsado", "call ElegirPersonaje.chicofuncion", "call ElegirJuego.CargarNiveles", "select Level (1)", "call MenuLevelsScript.cargarNivel");
+        Assert.Contains("[sound] musicaJuego", level);
+        Assert.Contains("musicaJuego playing", Game.Show());
+        Assert.DoesNotContain("musicaMenu playing", Game.Show());
+        Assert.Contains("[sound] musicaMenu", Game.Do("call GameScript.volver"));
+        Game.Do("call MenuLevelsScript.homePulsado", "call ElegirJuego.volver");
+        string home = Game.Do("call ElegirPersonaje.home", "wait 0.1");
+        Assert.Equal("Splash", Engine.ActiveScene);
+        Assert.DoesNotContain("[sound] musicaMenu", home);
+        Assert.Single(Game.Show().Split('\n'), line => line == "  AudioManager");
+    }
 }
