@@ -19,6 +19,7 @@ public static partial class Scenes
         Engine.AddScene("InazumaStore", Shop);
         Engine.AddScene("GameScene", GameScene);
         Engine.AddScene("GameSceneTraining", GameSceneTraining);
+        Engine.AddScene("escena2", Escena2);
     }
 
     static void Splash()
@@ -117,6 +118,10 @@ public static partial class Scenes
         if (t == typeof(Button))
         {
             return Obj(name, parent, typeof(Image), typeof(Button)).GetComponent<Button>();
+        }
+        if (t == typeof(Transform))
+        {
+            return Obj(name, parent).transform;
         }
         if (typeof(Component).IsAssignableFrom(t))
         {

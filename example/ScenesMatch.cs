@@ -55,6 +55,38 @@ public static partial class Scenes
         Obj("Inter", null, typeof(CargarInter));
     }
 
+    static void Escena2()
+    {
+        Cancha();
+        GameObject canvas = Obj("Canvas");
+        GameObject bloqueo = Obj("imagenBloqueo", canvas, typeof(Image));
+        bloqueo.SetActive(false);
+        Jugador(bloqueo, Obj("BallAi", null, typeof(Shoot2)), canvas);
+        Obj("CaraJugador", canvas, typeof(Image));
+        Obj("NombreJugador", canvas, typeof(Text)).GetComponent<Text>().text = "Alex";
+
+        CanvasGameControl2 control = canvas.AddComponent<CanvasGameControl2>();
+        // Child 1 of the end panel holds the coins text.
+        control.PanelFinJuego = Obj("PanelFinJuego", canvas);
+        Obj("Titulo", control.PanelFinJuego, typeof(Text));
+        Obj("Monedas", Obj("MonedasPanel", control.PanelFinJuego), typeof(Text));
+        control.casa = Obj("casa", control.PanelFinJuego, typeof(Image), typeof(Button));
+        control.reset = Obj("reset", control.PanelFinJuego, typeof(Image), typeof(Button));
+        control.PanelFinJuego.SetActive(false);
+        Wire(control, canvas);
+        control.Loading.SetActive(false);
+
+        BallTarget2 tiros = Obj("BallTarget2").AddComponent<BallTarget2>();
+        tiros._ball = GameObject.FindGameObjectWithTag("ball").transform;
+        tiros.imagenBloqueo = bloqueo;
+        Wire(tiros, canvas);
+
+        ChangeCamera camaras = Obj("ChangeCamera").AddComponent<ChangeCamera>();
+        camaras.canvas1 = canvas.AddComponent<Canvas>();
+        Wire(camaras, canvas);
+        Obj("Incentivado", null, typeof(IncentivadoController));
+    }
+
     // The player, dressed by GameScript, the crowd and the pause panel.
     static void Jugador(GameObject bloqueo, GameObject bolaAi, GameObject canvas)
     {

@@ -40,6 +40,7 @@ public class BallTarget2 : MonoBehaviour {
       }
     } else {      
       numTiros++;
+      CanvasGameControl2.instance.setPointsActual(numTiros);
     }
     numTirosText.text = numTiros.ToString();  	
   }
