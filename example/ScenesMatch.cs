@@ -110,7 +110,9 @@ public static partial class Scenes
     // The ball, the zones of the goal, the keeper and the match sounds.
     static void Cancha()
     {
-        Obj("Main Camera", null, typeof(Camera)).tag = "MainCamera";
+        GameObject camara = Obj("Main Camera", null, typeof(Camera));
+        camara.tag = "MainCamera";
+        camara.transform.position = new Vector3(0, 2, -6);
         GameObject balon = Obj("Balon", null, typeof(Rigidbody), typeof(Collider), typeof(SkinnedMeshRenderer));
         balon.tag = "ball";
         balon.GetComponent<Renderer>().material = new Material { name = "Balon" };

@@ -36,6 +36,8 @@ public class IncentivadoController : MonoBehaviour
 
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
+        // Load the rewarded video ad with the request.
+        rewardBasedVideo.LoadAd(request, AdmobController.INCENTIVADO_ANDROID);
 
         actualizarEstado();
     }

@@ -19,7 +19,10 @@ public class StartMenuTests
 
         Assert.Contains("[url] https://apps.example/p/privacy-policy.html", Game.Do("call NewSplashScript.click_privacy"));
         Assert.Contains("[url] https://itunes.apple.com/app/idYOUR_APP_ID", Game.Do("call NewSplashScript.click_rateus"));
-        Assert.DoesNotContain("[quit]", Game.Do("wait 1"));
+        Assert.Contains("[sound] menuClick", Game.Do("call NewSplashScript.StorePulsado"));
+        Assert.Equal("Shop_Ropa", Engine.ActiveScene);
+        Assert.DoesNotContain("[quit]", Game.Do("key Escape"));
+        Assert.Equal("Splash", Engine.ActiveScene);
         Assert.Contains("[quit]", Game.Do("key Escape"));
         Assert.True(Engine.HasQuit);
     }
