@@ -16,7 +16,14 @@ public static class Host
         string line;
         while (!Engine.HasQuit && (line = Console.ReadLine()) != null)
         {
-            Run(line);
+            try
+            {
+                Run(line);
+            }
+            catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)
+            {
+                Console.WriteLine("bad command: " + line);
+            }
         }
     }
 

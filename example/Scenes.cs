@@ -26,7 +26,8 @@ public static partial class Scenes
     {
         Obj("Main Camera", null, typeof(Camera)).tag = "MainCamera";
         GameObject audio = Obj("AudioManager");
-        Wire(audio.AddComponent<AudioManager>(), audio);
+        AudioManager sonido = Wire(audio.AddComponent<AudioManager>(), audio);
+        sonido.musicaMenu.loop = sonido.musicaJuego.loop = true;
         Obj("AdmobController", null, typeof(AdmobController));
         Obj("FacebookSDKController", null, typeof(FacebookSDKController));
         GameObject canvas = Obj("Canvas");
