@@ -1,17 +1,30 @@
 using System.Collections;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Level-match counterpart of BallTarget2: each goal is a point handed to CanvasGameControl, and a
-/// miss ends the round.
+/// miss uses one of the level's balls; the round ends when none is left.
 /// </summary>
 public class BallTarget : MonoBehaviour {
   public static BallTarget share;
   public GameObject imagenBloqueo;
   private int puntos;
+  private int bolas;
+
+  void getBolasEnNivel()
+  {
+    int nivelactual = PlayerPrefs.GetInt ("nivel", 1);
+    // Integer division: level 1 gives 3 balls, level 10 gives 4.
+    bolas = ((nivelactual/10))+(3);
+    //Si estamos en el nivel de entrenamiento dar muchos tiros
+    if (SceneManager.GetActiveScene().name == "GameSceneTraining") {
+    bolas = 1000000; }
+  }
 
   void Awake() {
       share = this;
+      getBolasEnNivel();
   }
 
   void Start() {
@@ -30,7 +43,11 @@ public class BallTarget : MonoBehaviour {
       puntos++;
       CanvasGameControl.instance.setPointsActual(puntos);
     } else {
-      TheEnd();
+      bolas--;
+      CanvasGameControl.instance.setBallsActual(bolas);
+      if (bolas == 0) {
+        TheEnd();
+      }
     }
   }
 

@@ -28,6 +28,11 @@ public class MatchTests
         return string.Concat(Enumerable.Range(0, count).Select(i => Game.Do(i % 2 == 0 ? Goal : Corner, Flight)));
     }
 
+    static string Misses(int count)
+    {
+        return string.Concat(Enumerable.Range(0, count).Select(i => Game.Do(i % 2 == 0 ? Wide : Saved, Flight)));
+    }
+
     static string Sprite(Transform t) { return t.GetComponent<Image>().sprite?.name; }
 
     [Fact]
@@ -68,8 +73,6 @@ public class MatchTests
         string saved = Game.Do(Saved, Flight);
         Assert.Contains("[sound] GoalKeeper_Catch", saved);
         Assert.Contains("[sound] Crowd_Out", saved);
-        Assert.True(Active("imagenBloqueo"));
-        Assert.DoesNotContain("[sound] Shoot", Game.Do(Goal, Flight));
 
         Level(1);
         string wide = Game.Do(Wide, Flight);
@@ -82,7 +85,8 @@ public class MatchTests
     {
         Level(1, null, 1);
         Goals(7);
-        Game.Do(Wide, Flight, "wait 1");
+        Misses(3);
+        Game.Do("wait 1");
         Assert.True(Active("PanelFinJuego"));
         Assert.Contains("[sound] Copas", Game.Do("wait 2"));
         Assert.Equal(100, Game.Pref("monedasTotales"));
@@ -102,7 +106,8 @@ public class MatchTests
     {
         Level(5, null, 5);
         Goals(3);
-        Game.Do(Saved, "wait 3");
+        Misses(3);
+        Game.Do("wait 3");
         Assert.True(Active("PanelFinJuego"));
         Assert.False(Active("next"));
         Assert.Equal(5, Game.Pref("nivel"));
@@ -111,7 +116,8 @@ public class MatchTests
 
         Level(5, Enumerable.Repeat(3, 50).ToArray(), 9);
         Goals(4);
-        Game.Do(Saved, "wait 3");
+        Misses(3);
+        Game.Do("wait 3");
         Assert.Equal(3, PlayerPrefsX.GetIntArray("EstrellasArray")[4]);
         Assert.Equal(9, Game.Pref("nivelTotal"));
         Assert.Equal(6, Game.Pref("nivel"));
@@ -124,6 +130,35 @@ public class MatchTests
         Game.Do("wait 3");
         Assert.Equal(150, Game.Pref("monedasTotales"));
         Assert.Equal(3, PlayerPrefsX.GetIntArray("EstrellasArray")[0]);
+    }
+
+    [Fact]
+    public void EachMissUsesABallAndTheLastEndsTheRound()
+    {
+        Level(1);
+        Misses(2);
+        Game.Do("wait 2");
+        Assert.False(Active("imagenBloqueo"));
+        Assert.Contains("[sound] Ball_Hit_Goal", Game.Do(Goal, Flight));
+        Misses(1);
+        Assert.True(Active("imagenBloqueo"));
+        Assert.DoesNotContain("[sound] Shoot", Game.Do(Goal, Flight));
+        Game.Do("wait 1");
+        Assert.True(Active("PanelFinJuego"));
+
+        Level(10, null, 10);
+        Misses(3);
+        Assert.False(Active("imagenBloqueo"));
+        Misses(1);
+        Assert.True(Active("imagenBloqueo"));
+
+        Level(1);
+        Game.Do("call GameScript.volver", "call MenuLevelsScript.trainingPulsado");
+        Misses(8);
+        Game.Do("wait 3");
+        Assert.False(Active("PanelFinJuego"));
+        Assert.Contains("[sound] Shoot", Game.Do(Goal, Flight));
+        Assert.Equal(-1, Game.Pref("monedasTotales"));
     }
 
     [Fact]
