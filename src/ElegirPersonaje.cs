@@ -25,8 +25,8 @@ public class ElegirPersonaje : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Writes the choice every frame while a flag is set; the scene load after a button press
-        // ends this, so the save is expected before the new scene appears.
+        // Writes the choice every frame while a flag is set; the button press has saved it already,
+        // before the scene load.
         elegirpersonaje();
     }
 
@@ -36,13 +36,14 @@ public class ElegirPersonaje : MonoBehaviour
     }
     
     /// <summary>
-    /// Flags are read by Update, which saves 2 for the girl; LoadScene completes later, leaving a
-    /// frame for that.
+    /// Saves 2 for the girl at the press, so the choice is stored before LoadScene completes,
+    /// whichever runs first in that frame, this press or Update.
     /// </summary>
     public void chicafuncion()
     {
         chica = true;
         chico = false;
+        elegirpersonaje();
         SceneManager.LoadScene("Selector");
 
     }
@@ -51,6 +52,7 @@ public class ElegirPersonaje : MonoBehaviour
     {
         chico = true;
         chica = false;
+        elegirpersonaje();
         SceneManager.LoadScene("Selector");
 
     }

@@ -7,7 +7,7 @@ public class MenuTests
     static Color Tint(string name) { return GameObject.Find(name).GetComponent<Image>().color; }
 
     [Fact]
-    public void CharacterChoiceSavedOnTheNextFrameThenSelector()
+    public void CharacterChoiceSavedOnThePressThenSelector()
     {
         Game.Start();
         Assert.Contains("[sound] menuClick", Game.Do("call NewSplashScript.PlayPulsado"));
@@ -15,8 +15,11 @@ public class MenuTests
         Game.Do("call ElegirPersonaje.chicofuncion");
         Assert.Equal(1, Game.Pref("variable"));
         Assert.Equal("Selector", Engine.ActiveScene);
-        Game.Do("call ElegirJuego.volver", "call ElegirPersonaje.chicafuncion");
+        Game.Do("call ElegirJuego.volver");
+        ((ElegirPersonaje)Engine.FindRunning("ElegirPersonaje")).chicafuncion();
         Assert.Equal(2, Game.Pref("variable"));
+        Game.Do("wait 0.04");
+        Assert.Equal("Selector", Engine.ActiveScene);
         Game.Do("call ElegirJuego.volver", "call ElegirPersonaje.home");
         Assert.Equal("Splash", Engine.ActiveScene);
         Game.Do("call NewSplashScript.PlayPulsado", "call ElegirPersonaje.IrMenu");
