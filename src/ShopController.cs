@@ -279,7 +279,7 @@ public class ShopController : MonoBehaviour
         //SKINS
         arrayOfSkins = new int[4];
         //ROPA
-        arrayOfRopa = new int[15];
+        arrayOfRopa = PlayerPrefsX.GetIntArray("RopaArray");
         //PELO
         arrayOfHair = new int[11];
         //COLORPELO
@@ -528,9 +528,8 @@ public class ShopController : MonoBehaviour
                 Debug.Log("arrayskins" + arrayOfSkins[i]);
             }
         }
-        // arrayOfRopa is never filled from storage before this check. This block and the reload
-        // below are its only sources, and ropa ownership is never changed by a purchase in this
-        // class.
+        // arrayOfRopa comes from storage, so the default is stored the first time. Ropa ownership
+        // is never changed by a purchase in this class.
         if (arrayOfRopa.Length == 0)
         {
             int[] ropaArray = new int[15];
@@ -570,9 +569,9 @@ public class ShopController : MonoBehaviour
 
         }
 
-        if (arrayOfColorPelo.Length == 0)
+        if (arrayOfTops.Length == 0)
         {
-            int[] topsArray = new int[16];
+            int[] topsArray = new int[18];
             for (int i = 0; i < topsArray.Length; i++)
             {
                 topsArray[i] = 0;
@@ -1151,7 +1150,7 @@ public class ShopController : MonoBehaviour
 
         }
         // itemTemporal is shared by every category. The most recent browse or colour press decides
-        // what comprarPulsado, CompraPelo and equiparPulsado act on.
+        // what comprarPulsado acts on.
         itemTemporal = numBoton;
 
         // Only colours 0–4 are switched to "equip" here. Colours 5–7 rely on the blocks in Start
@@ -1321,12 +1320,10 @@ public class ShopController : MonoBehaviour
     }
 
 
-    /// <summary>
-    /// Unlike the skins tab, this does not reactivate a bar after desactivaBarras hid them all.
-    /// </summary>
     public void botonPelosPulsado()
     {
         desactivaBarras();
+        barraPelos.SetActive(true);
 
 
         Sprite sprpelo = Resources.Load<Sprite>("pelo_on");
@@ -1340,6 +1337,7 @@ public class ShopController : MonoBehaviour
     public void botonCamisteasPulsado()
     {
         desactivaBarras();
+        barraCamisetas.SetActive(true);
 
         // Resets the scroll position each time the clothing tab opens.
         sb.value = 0.0f;
@@ -1444,17 +1442,17 @@ public class ShopController : MonoBehaviour
     //PELO
     public void CompraPelo()
     {
-        if (monedasTotales >= arrayPreciosHair[itemTemporal])
+        if (monedasTotales >= arrayPreciosHair[hairActual])
         {
             AudioManager.instance.Copas_Play();
             comprarPelo.SetActive(false);
             equiparPelo.SetActive(true);
 
-            monedasTotales -= arrayPreciosHair[itemTemporal];
+            monedasTotales -= arrayPreciosHair[hairActual];
 
             actualizaMonedas();
 
-            arrayOfHair[itemTemporal] = 1;
+            arrayOfHair[hairActual] = 1;
             PlayerPrefsX.SetIntArray("HairArray", arrayOfHair);
         }
     }
@@ -1606,8 +1604,7 @@ public class ShopController : MonoBehaviour
     }
 
     /// <summary>
-    /// Buys the skin at itemTemporal, then calls equiparPulsado. That marks the same index in the
-    /// skin, hair and shirt button rows.
+    /// Buys the skin at itemTemporal, then calls equiparPulsado.
     /// </summary>
     public void comprarPulsado()
     {
@@ -1819,9 +1816,9 @@ public class ShopController : MonoBehaviour
     }
 
     /// <summary>
-    /// Moves the selected marker (child 1 of each button) to itemTemporal in the skin, hair and
-    /// shirt rows, and stores that index as current for all three. Each button array needs at least
-    /// as many entries as its ownership array, and itemTemporal must be valid in all three.
+    /// Moves the selected marker (child 1 of each button) to the current skin, hair and shirt in
+    /// their rows, and stores each as current. Each button array needs at least as many entries as
+    /// its ownership array.
     /// </summary>
     public void equiparPulsado()
     {
@@ -1836,8 +1833,8 @@ public class ShopController : MonoBehaviour
             buttonsSkins[i].transform.GetChild(1).gameObject.SetActive(false);
 
         }
-        buttonsSkins[itemTemporal].transform.GetChild(1).gameObject.SetActive(true);
-        PlayerPrefs.SetInt("skinActual", itemTemporal);
+        buttonsSkins[skinActual].transform.GetChild(1).gameObject.SetActive(true);
+        PlayerPrefs.SetInt("skinActual", skinActual);
 
 
         //PELOS
@@ -1847,8 +1844,8 @@ public class ShopController : MonoBehaviour
             buttonsOfHair[i].transform.GetChild(1).gameObject.SetActive(false);
 
         }
-        buttonsOfHair[itemTemporal].transform.GetChild(1).gameObject.SetActive(true);
-        PlayerPrefs.SetInt("hairActual", itemTemporal);
+        buttonsOfHair[hairActual].transform.GetChild(1).gameObject.SetActive(true);
+        PlayerPrefs.SetInt("hairActual", hairActual);
 
 
         //TOPS
@@ -1860,9 +1857,9 @@ public class ShopController : MonoBehaviour
             buttonsRopa[i].transform.GetChild(1).gameObject.SetActive(false);
 
         }
-        buttonsRopa[itemTemporal].transform.GetChild(1).gameObject.SetActive(true);
+        buttonsRopa[ropaActual].transform.GetChild(1).gameObject.SetActive(true);
 
-        PlayerPrefs.SetInt("ropaActual", itemTemporal);
+        PlayerPrefs.SetInt("ropaActual", ropaActual);
 
 
 
@@ -2288,6 +2285,7 @@ public class ShopController : MonoBehaviour
 
         Camiseta.GetComponent<Renderer>().material = ropaMaterials[numCamiseta];
         itemTemporal = numCamiseta;
+        ropaActual = numCamiseta;
 
         if (arrayOfRopa[numCamiseta] == 1)
         {
@@ -2368,7 +2366,7 @@ public class ShopController : MonoBehaviour
                 break;
            
         }
-        // itemTemporal is set here so CompraPelo buys the hairstyle now on display.
+        // CompraPelo buys hairActual, set below to the hairstyle now on display.
         itemTemporal = numPelo;
         Debug.Log(numPelo);
         if (arrayOfHair[numPelo] == 1)

@@ -205,7 +205,7 @@ public class ShopController1 : MonoBehaviour
         actualizaMonedas();
         setPrecios();
         arrayOfSkins = new int[4];
-        arrayOfRopa = new int[15];
+        arrayOfRopa = PlayerPrefsX.GetIntArray("RopaArray");
         arrayOfHair = new int[11];
         arrayOfColorPelo = new int[8];
         arrayOfTops = new int[18];
@@ -402,11 +402,9 @@ public class ShopController1 : MonoBehaviour
                 Debug.Log("holi" + i);
             }
         }
-        // This block tests the colour array's length but rebuilds the tops array with 16 entries.
-        // The tops price array and the top browsing use 18 entries.
-        if (arrayOfColorPelo.Length == 0)
+        if (arrayOfTops.Length == 0)
         {
-            arrayOfTops = new int[16];
+            arrayOfTops = new int[18];
             for (int i = 0; i < arrayOfTops.Length; i++)
             {
                 arrayOfTops[i] = 0;
@@ -993,12 +991,14 @@ public class ShopController1 : MonoBehaviour
     public void botonPelosPulsado()
     {
         desactivaBarras();
+        barraPelos.SetActive(true);
         Sprite sprite1 = Resources.Load<Sprite>("pelo_on");
         bothair.image.sprite = sprite1;
     }
     public void botonCamisteasPulsado()
     {
         desactivaBarras();
+        barraCamisetas.SetActive(true);
         sb.value = 0;
         Sprite sprite = Resources.Load<Sprite>("ropa_on");
         botRopa.image.sprite = sprite;
@@ -1078,14 +1078,14 @@ public class ShopController1 : MonoBehaviour
     }
     public void CompraPelo()
     {
-        if (monedasTotales >= arrayPreciosHair[itemTemporal])
+        if (monedasTotales >= arrayPreciosHair[hairActual])
         {
             AudioManager.instance.Copas_Play();
             comprarPelo.SetActive(false);
             equiparPelo.SetActive(true);
-            monedasTotales -= arrayPreciosHair[itemTemporal];
+            monedasTotales -= arrayPreciosHair[hairActual];
             actualizaMonedas();
-            arrayOfHair[itemTemporal] = 1; //está comprado;
+            arrayOfHair[hairActual] = 1; //está comprado;
             PlayerPrefsX.SetIntArray("HairArray2", arrayOfHair);
         }
     }
@@ -1221,8 +1221,7 @@ public class ShopController1 : MonoBehaviour
 
     }
     /// <summary>
-    /// Same purchase as ComprarSkins, followed by equiparPulsado. That method indexes the skin,
-    /// hair and clothes button arrays with itemTemporal, so the index has to be valid in all three.
+    /// Same purchase as ComprarSkins, followed by equiparPulsado.
     /// </summary>
     public void comprarPulsado()
     {
@@ -1399,9 +1398,9 @@ public class ShopController1 : MonoBehaviour
         PlayerPrefs.SetInt("hairActual2", hairActual);
     }
     /// <summary>
-    /// Shows the marker child (child index 1) on the button matching itemTemporal in each of three
-    /// button groups, and hides it on the rest. The button arrays must be at least as long as the
-    /// ownership arrays.
+    /// Shows the marker child (child index 1) on the button of the current skin, hair and clothes
+    /// in each of three button groups, and hides it on the rest. The button arrays must be at
+    /// least as long as the ownership arrays.
     /// </summary>
     public void equiparPulsado()
     {
@@ -1409,21 +1408,21 @@ public class ShopController1 : MonoBehaviour
         {
             buttonsSkins[i].transform.GetChild(1).gameObject.SetActive(false);
         }
-        buttonsSkins[itemTemporal].transform.GetChild(1).gameObject.SetActive(true);
-        PlayerPrefs.SetInt("skinActual2", itemTemporal);
+        buttonsSkins[skinActual].transform.GetChild(1).gameObject.SetActive(true);
+        PlayerPrefs.SetInt("skinActual2", skinActual);
         for (int i = 0; i < arrayOfHair.Length; i++)
         {
             buttonsOfHair[i].transform.GetChild(1).gameObject.SetActive(false);
         }
-        buttonsOfHair[itemTemporal].transform.GetChild(1).gameObject.SetActive(true);
-        PlayerPrefs.SetInt("hairActual2", itemTemporal);
+        buttonsOfHair[hairActual].transform.GetChild(1).gameObject.SetActive(true);
+        PlayerPrefs.SetInt("hairActual2", hairActual);
         Debug.Log("¿pasas por aqui?");
         for (int i = 0; i < arrayOfRopa.Length; i++)
         {
             buttonsRopa[i].transform.GetChild(1).gameObject.SetActive(false);
         }
-        buttonsRopa[itemTemporal].transform.GetChild(1).gameObject.SetActive(true);
-        PlayerPrefs.SetInt("ropaActual2", itemTemporal);
+        buttonsRopa[ropaActual].transform.GetChild(1).gameObject.SetActive(true);
+        PlayerPrefs.SetInt("ropaActual2", ropaActual);
     }
 
     /// <summary>
@@ -1743,6 +1742,7 @@ public class ShopController1 : MonoBehaviour
 
         Camiseta.GetComponent<Renderer>().material = ropaMaterials[numCamiseta];
         itemTemporal = numCamiseta;
+        ropaActual = numCamiseta;
         if (arrayOfRopa[numCamiseta] == 1)
         {
             comprar.SetActive(false);
