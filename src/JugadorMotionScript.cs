@@ -8,7 +8,7 @@ public class JugadorMotionScript : MonoBehaviour
 {
     Vector3 touchPosition;
 
-    void FixedUpdate()
+    void Update()
     {
         // The band runs from 1/6 up to 2/3 of the screen height, e.g. 320 to 1280 px on a 1920 px
         // tall screen. Touches outside it are ignored, so they do not turn the model.
