@@ -17,14 +17,15 @@ public class IncentivadoController : MonoBehaviour
     }
 
     /// <summary>
-    /// Called again after each close and reward, so every call adds another set of handlers to the
-    /// shared singleton and events are handled once per call.
+    /// Called again after each close and reward. The handlers are taken off before they are added,
+    /// so the shared singleton holds one set of them and each event is handled once.
     /// </summary>
     private void cargarIncentivado()
     {
         Debug.Log("aaa: cargarIncentivado();");
         // Get singleton reward based video ad reference.
         rewardBasedVideo = RewardBasedVideoAd.Instance;
+        quitarEventos();
         // RewardBasedVideoAd is a singleton, so handlers should only be registered once.
         rewardBasedVideo.OnAdLoaded += HandleRewardBasedVideoLoaded;
         rewardBasedVideo.OnAdFailedToLoad += HandleRewardBasedVideoFailedToLoad;
@@ -42,6 +43,23 @@ public class IncentivadoController : MonoBehaviour
         actualizarEstado();
     }
     
+
+    // The singleton outlives the scene, so this object's handlers leave with it.
+    void OnDestroy()
+    {
+        quitarEventos();
+    }
+
+    private void quitarEventos()
+    {
+        rewardBasedVideo.OnAdLoaded -= HandleRewardBasedVideoLoaded;
+        rewardBasedVideo.OnAdFailedToLoad -= HandleRewardBasedVideoFailedToLoad;
+        rewardBasedVideo.OnAdOpening -= HandleRewardBasedVideoOpened;
+        rewardBasedVideo.OnAdStarted -= HandleRewardBasedVideoStarted;
+        rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+        rewardBasedVideo.OnAdClosed -= HandleRewardBasedVideoClosed;
+        rewardBasedVideo.OnAdLeavingApplication -= HandleRewardBasedVideoLeftApplication;
+    }
 
     private void HandleRewardBasedVideoLoaded(object sender, EventArgs args)
     {
@@ -72,7 +90,7 @@ public class IncentivadoController : MonoBehaviour
     private void HandleRewardBasedVideoClosed(object sender, EventArgs args)
     {
         MonoBehaviour.print("aaa: HandleRewardBasedVideoClosed event received");
-        // Each close calls cargarIncentivado again, adding one more copy of every handler.
+        // Each close calls cargarIncentivado again, which loads the next video.
         cargarIncentivado();
 
         actualizarEstado();

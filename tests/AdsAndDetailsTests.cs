@@ -69,6 +69,14 @@ public class AdsAndDetailsTests
         Assert.Contains("HandleRewardBasedVideoRewarded event received", shown);
         Assert.Contains("HandleRewardBasedVideoClosed event received", shown);
         Assert.Contains("[ads] rewarded video OnAdLoaded", shown.Substring(shown.IndexOf("OnAdClosed")));
+        Assert.Equal(1, Closes(Game.Do("wait 0.04", "call IncentivadoController.mostrarVídeoIncentivado")));
+        Game.Do(Wide, Flight, "wait 1", "call GameScript.restart1tiro", "wait 0.04");
+        Assert.Equal(1, Closes(Game.Do("call IncentivadoController.mostrarVídeoIncentivado")));
+    }
+
+    static int Closes(string shown)
+    {
+        return shown.Split("HandleRewardBasedVideoClosed event received").Length - 1;
     }
 
     [Fact]
