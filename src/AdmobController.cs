@@ -171,6 +171,8 @@ public class AdmobController : MonoBehaviour {
 
     public static void HandleOnAdClosed(object sender, EventArgs args)
     {
+        // A new interstitial is requested on each show, so the closed one is released here.
+        ((InterstitialAd)sender).Destroy();
     }
 
     public static void HandleOnAdLeavingApplication(object sender, EventArgs args)

@@ -94,6 +94,8 @@ public class GameScriptPersonajes : MonoBehaviour
             pelo7.SetActive(false);
             pelo8.SetActive(false);
             pelo9.SetActive(false);
+            pelo10.SetActive(false);
+            pelocalvo.SetActive(false);
             // Reading .material gives this renderer its own material instance, so the tint does
             // not spread to other objects that share the asset.
             pelo1.GetComponent<SkinnedMeshRenderer>().material.color = colorhexadecimalnegro;

@@ -77,6 +77,8 @@ public class GameScriptPersonajes2 : MonoBehaviour
             pelo7.SetActive(false);
             pelo8.SetActive(false);
             pelo9.SetActive(false);
+            pelo10.SetActive(false);
+            pelocalvo.SetActive(false);
             // The skin index is forced to 0 before the read below, so pielJugar is always 0 on
             // this path and skinMaterials must hold at least one entry.
             PlayerPrefs.SetInt("pieljugar", 0);

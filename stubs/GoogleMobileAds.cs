@@ -94,6 +94,8 @@ namespace GoogleMobileAds.Api
             Console.WriteLine("[ads] interstitial OnAdClosed");
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }
+
+        public void Destroy() { Console.WriteLine("[ads] interstitial destroyed"); }
     }
 
     public class RewardBasedVideoAd

@@ -101,7 +101,7 @@ public class AdsAndDetailsTests
 
         string shot = Game.Do("key Space");
         string file = shot.Substring(shot.IndexOf("captura_")).Trim();
-        Assert.Matches(@"^captura_\d\d_\d\d_\d\d\.png$", file);
+        Assert.Matches(@"^captura_\d{4}(_\d\d){5}\.png$", file);
         Assert.True(File.Exists(file));
         File.Delete(file);
 
