@@ -82,13 +82,13 @@ public class GameScript : MonoBehaviour
         }
         // 1 shows the boy model and 2 shows the girl model. Any other value leaves both as set in
         // the scene and skips all customisation.
-        int teleco = PlayerPrefs.GetInt("variable");
-        if (teleco == 1)
+        int variable = PlayerPrefs.GetInt("variable");
+        if (variable == 1)
         {
             chico.SetActive(true);
             chica.SetActive(false);
-            int telefo = PlayerPrefs.GetInt("ColorPrimero", 0);
-            Debug.Log("EO" + telefo);
+            int colorPrimero = PlayerPrefs.GetInt("ColorPrimero", 0);
+            Debug.Log("EO" + colorPrimero);
             //variables de personalizacion
             if (PlayerPrefs.GetInt("ColorPrimero") == 0)
             {
@@ -103,9 +103,9 @@ public class GameScript : MonoBehaviour
                 pelo8.SetActive(false);
                 pelo9.SetActive(false);
                 PlayerPrefs.SetInt("pieljugar", 0);
-                int telefofinal = PlayerPrefs.GetInt("pieljugar");
+                int pielJugar = PlayerPrefs.GetInt("pieljugar");
                 pelo1.GetComponent<SkinnedMeshRenderer>().material.color = colorhexadecimalnegro;
-                Skin.GetComponent<Renderer>().material = skinMaterials[telefofinal];
+                Skin.GetComponent<Renderer>().material = skinMaterials[pielJugar];
                 Top.GetComponent<Renderer>().material = TopsMateriales[0];
                 Bottom.GetComponent<Renderer>().material = BottomsMateriales[0];
                 Boots.GetComponent<Renderer>().material = BootsMateriales[0];
@@ -140,93 +140,93 @@ public class GameScript : MonoBehaviour
                 int[] intListBalls = PlayerPrefsX.GetIntArray("BallsArray");
 
 
-                int telefinalSkin = PlayerPrefs.GetInt("skinActual",0);
+                int skinactual = PlayerPrefs.GetInt("skinActual",0);
                 // A stored choice counts only when its flag in the owned array is 1. Then it is
                 // saved as the fallback ("skinantiguo") for later runs. Otherwise the last saved
                 // fallback is used, so an item that is no longer owned shows the previous owned
                 // one. With no fallback saved yet, GetInt gives 0.
-                if (intListSkins[telefinalSkin] == 1)
+                if (intListSkins[skinactual] == 1)
                 {
-                    PlayerPrefs.SetInt("skinantiguo", telefinalSkin);
+                    PlayerPrefs.SetInt("skinantiguo", skinactual);
                 }
                 else
                 {
-                    telefinalSkin = PlayerPrefs.GetInt("skinantiguo");
+                    skinactual = PlayerPrefs.GetInt("skinantiguo");
                     Debug.Log("**NO ESTÁ COMPRADO");
                 }
-                Debug.Log("SKINNNNNN ACT:" + telefinalSkin);
+                Debug.Log("SKINNNNNN ACT:" + skinactual);
                 // The resolved indices are written to the shared "...jugar" keys whichever
                 // character is active. Whatever reads those keys sees only the current character's
                 // outfit.
-                PlayerPrefs.SetInt("pieljugar", telefinalSkin);
-                int telefinalpelo = PlayerPrefs.GetInt("hairActual", 0);
-                if (intListPelo[telefinalpelo] == 1){
-                    PlayerPrefs.SetInt("hairantiguo", telefinalpelo);
+                PlayerPrefs.SetInt("pieljugar", skinactual);
+                int hairactual = PlayerPrefs.GetInt("hairActual", 0);
+                if (intListPelo[hairactual] == 1){
+                    PlayerPrefs.SetInt("hairantiguo", hairactual);
                 
                 }
                 else{
-                    telefinalpelo = PlayerPrefs.GetInt("hairantiguo");
+                    hairactual = PlayerPrefs.GetInt("hairantiguo");
                     Debug.Log("NO ESTÁ COMPRADO");
                 }
-                PlayerPrefs.SetInt("pelojugar", telefinalpelo);
+                PlayerPrefs.SetInt("pelojugar", hairactual);
 
-                int telefinalTops = PlayerPrefs.GetInt("topActual", 0);
-                if (intListTops[telefinalTops] == 1){
-                    PlayerPrefs.SetInt("topantiguo", telefinalTops);
+                int topactual = PlayerPrefs.GetInt("topActual", 0);
+                if (intListTops[topactual] == 1){
+                    PlayerPrefs.SetInt("topantiguo", topactual);
                 }
                 else{
-                    telefinalTops = PlayerPrefs.GetInt("topantiguo");
+                    topactual = PlayerPrefs.GetInt("topantiguo");
                     Debug.Log("NO ESTÁ COMPRADO");
                 }
-                PlayerPrefs.SetInt("camisetajugar", telefinalTops);
+                PlayerPrefs.SetInt("camisetajugar", topactual);
 
-                int telefinalBottoms = PlayerPrefs.GetInt("bottomActual", 0);
-                if (intListBottoms[telefinalBottoms] == 1)
+                int bottomactual = PlayerPrefs.GetInt("bottomActual", 0);
+                if (intListBottoms[bottomactual] == 1)
                 {
-                    PlayerPrefs.SetInt("bottomantiguo", telefinalBottoms);
+                    PlayerPrefs.SetInt("bottomantiguo", bottomactual);
                 }
                 else{
-                    telefinalBottoms = PlayerPrefs.GetInt("bottomantiguo");
+                    bottomactual = PlayerPrefs.GetInt("bottomantiguo");
                     Debug.Log("NO ESTÁ COMPRADO");
                 }
-                PlayerPrefs.SetInt("pantalonjugar", telefinalBottoms);
+                PlayerPrefs.SetInt("pantalonjugar", bottomactual);
 
-                int telefinalBoots = PlayerPrefs.GetInt("bootsActual", 0);
-                if (intListBoots[telefinalBoots] == 1){
-                    PlayerPrefs.SetInt("bootsantiguo", telefinalBoots);
+                int bootsactual = PlayerPrefs.GetInt("bootsActual", 0);
+                if (intListBoots[bootsactual] == 1){
+                    PlayerPrefs.SetInt("bootsantiguo", bootsactual);
                 }
                 else
                 {
-                    telefinalBoots = PlayerPrefs.GetInt("bootsantiguo");
+                    bootsactual = PlayerPrefs.GetInt("bootsantiguo");
                     Debug.Log("NO ESTÁ COMPRADO");
                 }
-                PlayerPrefs.SetInt("botasjugar", telefinalBoots);
+                PlayerPrefs.SetInt("botasjugar", bootsactual);
 
-                int telefinalBalls = PlayerPrefs.GetInt("ballActual", 0);
-                if (intListBalls[telefinalBalls] == 1){
-                PlayerPrefs.SetInt("ballantiguo", telefinalBalls);
+                int ballsactual = PlayerPrefs.GetInt("ballActual", 0);
+                if (intListBalls[ballsactual] == 1){
+                PlayerPrefs.SetInt("ballantiguo", ballsactual);
                 }
                 else{
-                 telefinalBalls = PlayerPrefs.GetInt("ballantiguo");
+                 ballsactual = PlayerPrefs.GetInt("ballantiguo");
                  Debug.Log("NO ESTÁ COMPRADO");
                 }
-                PlayerPrefs.SetInt("balonjugar", telefinalBalls);
+                PlayerPrefs.SetInt("balonjugar", ballsactual);
 
                 
 
-                int telefinalRopa = PlayerPrefs.GetInt("ropaActual", 0);
+                int ropaactual = PlayerPrefs.GetInt("ropaActual", 0);
 
                 // Each material array must hold an entry at the resolved index. Assigning
                 // .material gives this renderer its own material instance.
-                Skin.GetComponent<Renderer>().material = skinMaterials[telefinalSkin];
-                Top.GetComponent<Renderer>().material = TopsMateriales[telefinalTops];
-                Bottom.GetComponent<Renderer>().material = BottomsMateriales[telefinalBottoms];
-                Boots.GetComponent<Renderer>().material = BootsMateriales[telefinalBoots];
-                Ball.GetComponent<Renderer>().material = BallsMateriales[telefinalBalls];
+                Skin.GetComponent<Renderer>().material = skinMaterials[skinactual];
+                Top.GetComponent<Renderer>().material = TopsMateriales[topactual];
+                Bottom.GetComponent<Renderer>().material = BottomsMateriales[bottomactual];
+                Boots.GetComponent<Renderer>().material = BootsMateriales[bootsactual];
+                Ball.GetComponent<Renderer>().material = BallsMateriales[ballsactual];
                 // Hair index 1 maps to the bald model, so pelo2 to pelo10 sit at indices 2 to 10,
                 // one slot off from their names. An index outside 0 to 10 matches no case and
                 // leaves every hair object hidden.
-                switch (telefinalpelo)
+                switch (hairactual)
                 {
                     case 0:
                         pelo1.SetActive(true);
@@ -264,7 +264,7 @@ public class GameScript : MonoBehaviour
 
                 }
                 
-                Debug.Log(telefinalpelo);
+                Debug.Log(hairactual);
                 //Cambio de color pelo
                 int[] intListColors = PlayerPrefsX.GetIntArray("ColorsArray");
                 
@@ -396,12 +396,12 @@ public class GameScript : MonoBehaviour
                 }
             }
         }
-        else if (teleco == 2)
+        else if (variable == 2)
         {
             chica.SetActive(true);
             chico.SetActive(false);
-            int telefo = PlayerPrefs.GetInt("ColorSegundo", 0);
-            Debug.Log("EO" + telefo);
+            int colorSegundo = PlayerPrefs.GetInt("ColorSegundo", 0);
+            Debug.Log("EO" + colorSegundo);
             //variables de personalizacion
             if (PlayerPrefs.GetInt("ColorSegundo") == 0)
             {
@@ -450,93 +450,93 @@ public class GameScript : MonoBehaviour
                 int[] intListBalls = PlayerPrefsX.GetIntArray("BallsArray");
 
 
-                int telefinalSkin = PlayerPrefs.GetInt("skinActual2", 0);
+                int skinactual = PlayerPrefs.GetInt("skinActual2", 0);
                 // Same owned-or-fallback rule as the first character, but every key ends in "2",
                 // so each character keeps its own choices and fallbacks.
-                if (intListSkins[telefinalSkin] == 1)
+                if (intListSkins[skinactual] == 1)
                 {
-                    PlayerPrefs.SetInt("skinantiguo2", telefinalSkin);
+                    PlayerPrefs.SetInt("skinantiguo2", skinactual);
                 }
                 else
                 {
-                    telefinalSkin = PlayerPrefs.GetInt("skinantiguo2");
+                    skinactual = PlayerPrefs.GetInt("skinantiguo2");
                     Debug.Log("**NO ESTÁ COMPRADO");
                 }
-                Debug.Log("SKINNNNNN ACT:" + telefinalSkin);
-                PlayerPrefs.SetInt("pieljugar", telefinalSkin);
-                int telefinalpelo = PlayerPrefs.GetInt("hairActual2", 0);
-                if (intListPelo[telefinalpelo] == 1)
+                Debug.Log("SKINNNNNN ACT:" + skinactual);
+                PlayerPrefs.SetInt("pieljugar", skinactual);
+                int hairactual = PlayerPrefs.GetInt("hairActual2", 0);
+                if (intListPelo[hairactual] == 1)
                 {
-                    PlayerPrefs.SetInt("hairantiguo2", telefinalpelo);
+                    PlayerPrefs.SetInt("hairantiguo2", hairactual);
 
                 }
                 else
                 {
-                    telefinalpelo = PlayerPrefs.GetInt("hairantiguo2");
+                    hairactual = PlayerPrefs.GetInt("hairantiguo2");
                     Debug.Log("NO ESTÁ COMPRADO");
                 }
-                PlayerPrefs.SetInt("pelojugar", telefinalpelo);
+                PlayerPrefs.SetInt("pelojugar", hairactual);
 
-                int telefinalTops = PlayerPrefs.GetInt("topActual2", 0);
-                if (intListTops[telefinalTops] == 1)
+                int topactual = PlayerPrefs.GetInt("topActual2", 0);
+                if (intListTops[topactual] == 1)
                 {
-                    PlayerPrefs.SetInt("topantiguo2", telefinalTops);
+                    PlayerPrefs.SetInt("topantiguo2", topactual);
                 }
                 else
                 {
-                    telefinalTops = PlayerPrefs.GetInt("topantiguo2");
+                    topactual = PlayerPrefs.GetInt("topantiguo2");
                     Debug.Log("NO ESTÁ COMPRADO");
                 }
-                PlayerPrefs.SetInt("camisetajugar", telefinalTops);
+                PlayerPrefs.SetInt("camisetajugar", topactual);
 
-                int telefinalBottoms = PlayerPrefs.GetInt("bottomActual2", 0);
-                if (intListBottoms[telefinalBottoms] == 1)
+                int bottomactual = PlayerPrefs.GetInt("bottomActual2", 0);
+                if (intListBottoms[bottomactual] == 1)
                 {
-                    PlayerPrefs.SetInt("bottomantiguo2", telefinalBottoms);
+                    PlayerPrefs.SetInt("bottomantiguo2", bottomactual);
                 }
                 else
                 {
-                    telefinalBottoms = PlayerPrefs.GetInt("bottomantiguo2");
+                    bottomactual = PlayerPrefs.GetInt("bottomantiguo2");
                     Debug.Log("NO ESTÁ COMPRADO");
                 }
-                PlayerPrefs.SetInt("pantalonjugar", telefinalBottoms);
+                PlayerPrefs.SetInt("pantalonjugar", bottomactual);
 
-                int telefinalBoots = PlayerPrefs.GetInt("bootsActual2", 0);
-                if (intListBoots[telefinalBoots] == 1)
+                int bootsactual = PlayerPrefs.GetInt("bootsActual2", 0);
+                if (intListBoots[bootsactual] == 1)
                 {
-                    PlayerPrefs.SetInt("bootsantiguo2", telefinalBoots);
+                    PlayerPrefs.SetInt("bootsantiguo2", bootsactual);
                 }
                 else
                 {
-                    telefinalBoots = PlayerPrefs.GetInt("bootsantiguo2");
+                    bootsactual = PlayerPrefs.GetInt("bootsantiguo2");
                     Debug.Log("NO ESTÁ COMPRADO");
                 }
-                PlayerPrefs.SetInt("botasjugar", telefinalBoots);
+                PlayerPrefs.SetInt("botasjugar", bootsactual);
 
-                int telefinalBalls = PlayerPrefs.GetInt("ballActual2", 0);
-                if (intListBalls[telefinalBalls] == 1)
+                int ballsactual = PlayerPrefs.GetInt("ballActual2", 0);
+                if (intListBalls[ballsactual] == 1)
                 {
-                    PlayerPrefs.SetInt("ballantiguo2", telefinalBalls);
+                    PlayerPrefs.SetInt("ballantiguo2", ballsactual);
                 }
                 else
                 {
-                    telefinalBalls = PlayerPrefs.GetInt("ballantiguo2");
+                    ballsactual = PlayerPrefs.GetInt("ballantiguo2");
                     Debug.Log("NO ESTÁ COMPRADO");
                 }
-                PlayerPrefs.SetInt("balonjugar", telefinalBalls);
+                PlayerPrefs.SetInt("balonjugar", ballsactual);
 
 
 
-                int telefinalRopa = PlayerPrefs.GetInt("ropaActual", 0);
+                int ropaactual = PlayerPrefs.GetInt("ropaActual", 0);
 
-                Skin.GetComponent<Renderer>().material = skinMaterials[telefinalSkin];
-                Top.GetComponent<Renderer>().material = TopsMateriales[telefinalTops];
-                Bottom.GetComponent<Renderer>().material = BottomsMateriales[telefinalBottoms];
-                Boots.GetComponent<Renderer>().material = BootsMateriales[telefinalBoots];
-                Ball.GetComponent<Renderer>().material = BallsMateriales[telefinalBalls];
+                Skin.GetComponent<Renderer>().material = skinMaterials[skinactual];
+                Top.GetComponent<Renderer>().material = TopsMateriales[topactual];
+                Bottom.GetComponent<Renderer>().material = BottomsMateriales[bottomactual];
+                Boots.GetComponent<Renderer>().material = BootsMateriales[bootsactual];
+                Ball.GetComponent<Renderer>().material = BallsMateriales[ballsactual];
                 // Same index-to-hair mapping as the first character: 1 is the bald model and 2 to
                 // 10 are pelo2 to pelo10.
-                switch (telefinalpelo)
+                switch (hairactual)
                 {
                     case 0:
                         pelo1.SetActive(true);
@@ -574,7 +574,7 @@ public class GameScript : MonoBehaviour
 
                 }
 
-                Debug.Log(telefinalpelo);
+                Debug.Log(hairactual);
                 //Cambio de color pelo
                 int[] intListColors = PlayerPrefsX.GetIntArray("ColorsArray2");
 

@@ -66,11 +66,11 @@ public class GameScriptPersonajes : MonoBehaviour
         colorhexadecimalblanco = new Color32(0xF5, 0xF5, 0xDC, 255);
 
 
-        int coloresa = PlayerPrefs.GetInt("ColorPrimero", 0);
-        Debug.Log("EO" + coloresa);
+        int colorPrimero = PlayerPrefs.GetInt("ColorPrimero", 0);
+        Debug.Log("EO" + colorPrimero);
 
-        int coloresa2 = PlayerPrefs.GetInt("ColorSegundo", 0);
-        Debug.Log("EO" + coloresa2);
+        int colorSegundo = PlayerPrefs.GetInt("ColorSegundo", 0);
+        Debug.Log("EO" + colorSegundo);
 
         // A stored 0 for "ColorSegundo", or no key at all, selects the default look: hair style 0
         // in the first colour, and index 0 for skin, top, trousers and boots. Only skin is written
