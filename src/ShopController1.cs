@@ -955,12 +955,12 @@ public class ShopController1 : MonoBehaviour
     /// </summary>
     void desactivaBarras()
     {
-        Sprite sprite2 = Resources.Load<Sprite>("cuerpo_off");
-        botSkin.image.sprite = sprite2;
-        Sprite sprite1 = Resources.Load<Sprite>("pelo_off");
-        bothair.image.sprite = sprite1;
-        Sprite sprite = Resources.Load<Sprite>("ropa_off");
-        botRopa.image.sprite = sprite;
+        Sprite sprcuerpo = Resources.Load<Sprite>("cuerpo_off");
+        botSkin.image.sprite = sprcuerpo;
+        Sprite sprpelo = Resources.Load<Sprite>("pelo_off");
+        bothair.image.sprite = sprpelo;
+        Sprite sprropa = Resources.Load<Sprite>("ropa_off");
+        botRopa.image.sprite = sprropa;
         barraSkins.SetActive(false);
         barraPelos.SetActive(false);
         barraCamisetas.SetActive(false);
@@ -985,23 +985,23 @@ public class ShopController1 : MonoBehaviour
     {
         desactivaBarras();
         barraSkins.SetActive(true);
-        Sprite sprite2 = Resources.Load<Sprite>("cuerpo_on");
-        botSkin.image.sprite = sprite2;
+        Sprite sprcuerpo = Resources.Load<Sprite>("cuerpo_on");
+        botSkin.image.sprite = sprcuerpo;
     }
     public void botonPelosPulsado()
     {
         desactivaBarras();
         barraPelos.SetActive(true);
-        Sprite sprite1 = Resources.Load<Sprite>("pelo_on");
-        bothair.image.sprite = sprite1;
+        Sprite sprpelo = Resources.Load<Sprite>("pelo_on");
+        bothair.image.sprite = sprpelo;
     }
     public void botonCamisteasPulsado()
     {
         desactivaBarras();
         barraCamisetas.SetActive(true);
         sb.value = 0;
-        Sprite sprite = Resources.Load<Sprite>("ropa_on");
-        botRopa.image.sprite = sprite;
+        Sprite sprropa = Resources.Load<Sprite>("ropa_on");
+        botRopa.image.sprite = sprropa;
     }
 
     public void ComprarSkins()
