@@ -20,7 +20,7 @@ public class BallTarget2 : MonoBehaviour {
   {
     int nivelactual = PlayerPrefs.GetInt ("nivel", 1);    
     // Integer division: level 25 gives 25/10 + 3 = 5; the default level 1 gives 3.
-    numTiros = ((nivelactual/10))+(3);
+    numTiros = nivelactual/10 + 3;
     //Si estamos en el nivel de entrenamiento dar muchos tiros
     if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "GameSceneTraining") {      	
     numTiros = 1000000; }

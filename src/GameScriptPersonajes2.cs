@@ -60,7 +60,7 @@ public class GameScriptPersonajes2 : MonoBehaviour
 
         // ColorPrimero picks the path: 0, or no key at all, takes the default outfit and skips
         // every owned-item array read.
-        int colorPrimero = (PlayerPrefs.GetInt("ColorPrimero", 0));
+        int colorPrimero = PlayerPrefs.GetInt("ColorPrimero", 0);
 
         Debug.Log("EO" + colorPrimero);
         // This second read has no default of its own, but GetInt already returns 0 for a missing
@@ -83,7 +83,7 @@ public class GameScriptPersonajes2 : MonoBehaviour
             // this path and skinMaterials must hold at least one entry.
             PlayerPrefs.SetInt("pieljugar", 0);
 
-            int pielJugar = (PlayerPrefs.GetInt("pieljugar"));
+            int pielJugar = PlayerPrefs.GetInt("pieljugar");
 
             // Only pelo1 gets a colour here; the other hair objects keep whatever colour their
             // material already has.

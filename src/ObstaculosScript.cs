@@ -36,7 +36,7 @@ public class ObstaculosScript : MonoBehaviour
                 // the prefab needs at least 8 slots per group. Slots not named here keep their
                 // prefab state.
                 GameObject n3_Lonas = Resources.Load("Lonas", typeof(GameObject)) as GameObject;
-                obst = Instantiate(n3_Lonas) as GameObject;
+                obst = Instantiate(n3_Lonas);
 
                 // Level 3 uses slots 0, 1, 2 and 3.
                 obst.transform.GetChild(0).GetChild(0).gameObject.SetActive(true);
@@ -73,7 +73,7 @@ public class ObstaculosScript : MonoBehaviour
 
             case 10:
                 GameObject n10_Lonas = Resources.Load("Lonas", typeof(GameObject)) as GameObject;
-                obst = Instantiate(n10_Lonas) as GameObject;
+                obst = Instantiate(n10_Lonas);
 
                 // Level 10 uses slots 0, 3, 4 and 7.
                 obst.transform.GetChild(0).GetChild(0).gameObject.SetActive(true);
@@ -101,7 +101,7 @@ public class ObstaculosScript : MonoBehaviour
 
             case 12:
                 GameObject n12_Lonas = Resources.Load("Lonas", typeof(GameObject)) as GameObject;
-                obst = Instantiate(n12_Lonas) as GameObject;
+                obst = Instantiate(n12_Lonas);
 
                 // Level 12 uses slots 0, 2, 5 and 7.
                 obst.transform.GetChild(0).GetChild(0).gameObject.SetActive(true);
@@ -127,7 +127,7 @@ public class ObstaculosScript : MonoBehaviour
                 break;
             case 15:
                 GameObject n15_Lonas = Resources.Load("Lonas", typeof(GameObject)) as GameObject;
-                obst = Instantiate(n15_Lonas) as GameObject;
+                obst = Instantiate(n15_Lonas);
 
                 // Level 15 uses slots 4 to 7.
                 obst.transform.GetChild(0).GetChild(4).gameObject.SetActive(true);
@@ -185,7 +185,7 @@ public class ObstaculosScript : MonoBehaviour
 
             case 24:
                 GameObject n24_Lonas = Resources.Load("Lonas", typeof(GameObject)) as GameObject;
-                obst = Instantiate(n24_Lonas) as GameObject;
+                obst = Instantiate(n24_Lonas);
 
                 // Level 24 uses slot 0 only.
                 obst.transform.GetChild(0).GetChild(0).gameObject.SetActive(true);
@@ -204,7 +204,7 @@ public class ObstaculosScript : MonoBehaviour
 
             case 30:
                 GameObject n30_Lonas = Resources.Load("Lonas", typeof(GameObject)) as GameObject;
-                obst = Instantiate(n30_Lonas) as GameObject;
+                obst = Instantiate(n30_Lonas);
 
                 // Level 30 uses slot 3 only.
                 obst.transform.GetChild(0).GetChild(3).gameObject.SetActive(true);
@@ -228,7 +228,7 @@ public class ObstaculosScript : MonoBehaviour
 
             case 38:
                 GameObject n38_Lonas = Resources.Load("Lonas", typeof(GameObject)) as GameObject;
-                obst = Instantiate(n38_Lonas) as GameObject;
+                obst = Instantiate(n38_Lonas);
 
                 // Level 38 uses slots 0 and 7.
                 obst.transform.GetChild(0).GetChild(0).gameObject.SetActive(true);
@@ -240,7 +240,7 @@ public class ObstaculosScript : MonoBehaviour
 
             case 40:
                 GameObject n40_Lonas = Resources.Load("Lonas", typeof(GameObject)) as GameObject;
-                obst = Instantiate(n40_Lonas) as GameObject;
+                obst = Instantiate(n40_Lonas);
 
                 // Level 40 uses slot 4 only.
                 obst.transform.GetChild(0).GetChild(4).gameObject.SetActive(true);
@@ -254,7 +254,7 @@ public class ObstaculosScript : MonoBehaviour
 
             case 44:
                 GameObject n44_Lonas = Resources.Load("Lonas", typeof(GameObject)) as GameObject;
-                obst = Instantiate(n44_Lonas) as GameObject;
+                obst = Instantiate(n44_Lonas);
 
                 // Level 44 uses slots 4 and 3; their order does not matter because each slot is
                 // set once.
@@ -284,7 +284,7 @@ public class ObstaculosScript : MonoBehaviour
 
             case 50:
                 GameObject n50_Lonas = Resources.Load("Lonas", typeof(GameObject)) as GameObject;
-                obst = Instantiate(n50_Lonas) as GameObject;
+                obst = Instantiate(n50_Lonas);
 
                 // Level 50 uses slot 7 only.
                 obst.transform.GetChild(0).GetChild(7).gameObject.SetActive(true);

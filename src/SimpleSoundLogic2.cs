@@ -5,18 +5,17 @@ public class SimpleSoundLogic2 : MonoBehaviour
 {
 	private void Start()
 	{
-		Shoot2.EventShoot += new System.Action(this.OnShoot);
-		GoalKeeper2.EventBallHitGK += new System.Action(this.OnBallHitGK);
-		GoalDetermine2.EventFinishShoot += new GoalEvent2(this.OnGoal);
+		Shoot2.EventShoot += OnShoot;
+		GoalKeeper2.EventBallHitGK += OnBallHitGK;
+		GoalDetermine2.EventFinishShoot += OnGoal;
 	}
 
 	private void OnDestroy()
 	{
-		// Static events outlive this object; a new delegate still unsubscribes since delegates
-		// match by target and method.
-		Shoot2.EventShoot -= new System.Action(this.OnShoot);
-		GoalKeeper2.EventBallHitGK -= new System.Action(this.OnBallHitGK);
-		GoalDetermine2.EventFinishShoot -= new GoalEvent2(this.OnGoal);
+		// Static events outlive this object, so its handlers are taken off here.
+		Shoot2.EventShoot -= OnShoot;
+		GoalKeeper2.EventBallHitGK -= OnBallHitGK;
+		GoalDetermine2.EventFinishShoot -= OnGoal;
 	}
 
 	private void OnShoot()
