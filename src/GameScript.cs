@@ -214,7 +214,6 @@ public class GameScript : MonoBehaviour
 
                 
 
-                int ropaactual = PlayerPrefs.GetInt("ropaActual", 0);
 
                 // Each material array must hold an entry at the resolved index. Assigning
                 // .material gives this renderer its own material instance.
@@ -527,7 +526,6 @@ public class GameScript : MonoBehaviour
 
 
 
-                int ropaactual = PlayerPrefs.GetInt("ropaActual", 0);
 
                 Skin.GetComponent<Renderer>().material = skinMaterials[skinactual];
                 Top.GetComponent<Renderer>().material = TopsMateriales[topactual];

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Applies the saved look once at scene start. Each wearable slot is checked against its ownership
@@ -48,7 +47,6 @@ public class GameScriptPersonajes : MonoBehaviour
     /// </summary>
     void Start()
     {
-        SceneManager.GetActiveScene();
 
 
 
@@ -238,7 +236,6 @@ public class GameScriptPersonajes : MonoBehaviour
             PlayerPrefs.SetInt("balonjugar", ballsactual);
 
 
-            int ropaactual = PlayerPrefs.GetInt("ropaActual", 0);
 
 
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Dresses the preview player from saved progress in Start, choosing skin, hair, top, bottom, boots
@@ -47,7 +46,6 @@ public class GameScriptPersonajes2 : MonoBehaviour
     /// </summary>
     void Start()
     {
-        var activeScene = SceneManager.GetActiveScene();
 
         colorhexadecimalnegro = new Color32(29, 29, 29, 255);
         colorhexadecimalamarillo = new Color32(220, 236, 83, 255);
@@ -203,7 +201,6 @@ public class GameScriptPersonajes2 : MonoBehaviour
                 Debug.Log("NO ESTÁ COMPRADO");
             }
             PlayerPrefs.SetInt("balonjugar", actualBall);
-            int actualRopa = PlayerPrefs.GetInt("ropaActual", 0);
             //Skins
 
             Skin.GetComponent<Renderer>().material = skinMaterials[actualSkin];
