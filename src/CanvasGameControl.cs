@@ -200,9 +200,9 @@ public class CanvasGameControl : MonoBehaviour
     }
 
     /// <summary>
-    /// Pays 50 coins per star, despite the name; three stars add 150.
+    /// Pays 50 coins per star; three stars add 150.
     /// </summary>
-    private void add100Coins()
+    private void add50Coins()
     {
         AudioManager.instance.Copas_Play();
         PanelFinJuego.transform.GetChild(1).GetChild(0).GetChild(0).gameObject.GetComponent<Text>().text = "+50";
@@ -220,21 +220,21 @@ public class CanvasGameControl : MonoBehaviour
         yield return new WaitForSeconds(0.5f);
 
         PanelFinJuego.transform.GetChild(0).GetChild(2).gameObject.GetComponent<Image>().sprite = estrellaOn;
-        add100Coins();
+        add50Coins();
     }
 
     IEnumerator ShowStar2()
     {
         yield return new WaitForSeconds(1.0f);
         PanelFinJuego.transform.GetChild(0).GetChild(1).gameObject.GetComponent<Image>().sprite = estrellaOn;
-        add100Coins();
+        add50Coins();
     }
 
     IEnumerator ShowStar3()
     {
         yield return new WaitForSeconds(1.5f);
         PanelFinJuego.transform.GetChild(0).GetChild(0).gameObject.GetComponent<Image>().sprite = estrellaOn;
-        add100Coins();
+        add50Coins();
     }
 
 
